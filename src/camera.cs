@@ -67,18 +67,16 @@ public class camera : MonoBehaviour
 
             if (sprite != null)
             {
-                float alpha = 1.0f;
                 Color color = sprite.color;
-                color.a = alpha;
+                color.a = 1.0f;
                 sprite.color = color;
             }
             iTween.MoveTo(backBround, new Vector3(0, 1, 1), 1f);
         }
-        if (isZoomed == true)
+        if (isZoomed)
         {
-            float alpha = 0.7f;
             Color color = sprite.color;
-            color.a = alpha;
+            color.a = 0.7f;
             sprite.color = color;
 
             float touchX = 0;
@@ -90,15 +88,15 @@ public class camera : MonoBehaviour
                 touchY += touch.position.y;
 
             }
-            float movex = Mathf.Clamp((((offset.x - touchX / Input.touchCount))*0.1f), -15, 15);
-            float movey = Mathf.Clamp((((offset.y - touchY / Input.touchCount))*0.1f), -8, 11);
+            float movex = Mathf.Clamp((offset.x - touchX / Input.touchCount) * 0.1f, -15, 15);
+            float movey = Mathf.Clamp((offset.y - touchY / Input.touchCount) * 0.1f, -8, 11);
             iTween.MoveTo(backBround, new Vector3(movex, movey, 1), 5f);
         }
         zoomIn(isZoomed);
     }
-    public void zoomIn(bool zoome)
+    public void zoomIn(bool zoomed)
     {
-        if (zoome == true)
+        if (zoomed)
         {
             iTween.ScaleTo(this.backBround, new Vector3(2, 2, 1), 1f);
             iTween.ScaleTo(this.heart, new Vector3(1.75f, 1.75f, 1), 1f);
