@@ -10,7 +10,7 @@ public class Log : MonoBehaviour
 
     public static void i(string msg)
     {
-        jc.CallStatic<int>("i", new object[] { "UnityApp", msg });
+        jc.CallStatic<int>("i", "UnityApp", msg);
 
     }
 

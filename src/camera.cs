@@ -52,7 +52,7 @@ public class camera : MonoBehaviour
 
                         Log.i("heart");
                         isZoomed = true;
-                        sprite = hit.transform.GetComponent(typeof(tk2dSprite)) as tk2dSprite;
+                        sprite = hit.transform.GetComponent<tk2dSprite>();
                         offset = Input.mousePosition;
                     }
                 }

@@ -26,7 +26,7 @@ public class Transform
     public string name;
     public Vector3 position, localScale = new(1, 1, 1);
     public List<MonoBehaviour> components = new();
-    public MonoBehaviour GetComponent(Type type) => components.Find(type.IsInstanceOfType);
+    public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 }
 
 public class GameObject
